@@ -27,9 +27,10 @@ namespace AecExtendCommandLine
             System.Collections.DictionaryEntry entry;
                   
 
-            // Expects m_resourceManager to have been set by an earlier GetString call. The set is
-            // not loaded here, and parent cultures are not searched.
-            resourceSet = m_resourceManager.GetResourceSet(m_cultureInfo, false, false);        
+            // The set is loaded here if no earlier GetString call has cached it, parent cultures
+            // included.
+            initializeResourceManager();
+            resourceSet = m_resourceManager.GetResourceSet(m_cultureInfo, true, true);        
             resources = resourceSet.GetEnumerator();
              
                         

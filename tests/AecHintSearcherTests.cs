@@ -93,6 +93,14 @@ namespace AecExtendCommandLine.Tests
 
             Assert.Equal("\x03\x03_DOORADD", item.GetCommandExecutableString());
             Assert.Equal("Hinged", Utility.AecEntityAddDefaultStyles["DoorStyle"]);
+
+            // The label's key is found again once the cached strings are released.
+            mDrawing.AddStyle("DoorStyle", "Sliding");
+            item = Pick("Door Style : Sliding");
+            StringResourceManager.ResourceManager.ReleaseAllResources();
+
+            Assert.Equal("\x03\x03_DOORADD", item.GetCommandExecutableString());
+            Assert.Equal("Sliding", Utility.AecEntityAddDefaultStyles["DoorStyle"]);
         }
 
         [Fact]
