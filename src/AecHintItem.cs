@@ -46,8 +46,7 @@ namespace AecExtendCommandLine
             // no icon instead of an exception.
             try
             {
-                ImageSource img = (ImageSource)Module.Resources[IconName];
-                return img;
+                return (ImageSource)Module.Resources[IconName];
             }
             catch (System.Exception)
             {

@@ -67,16 +67,14 @@ namespace AecExtendCommandLine
                 if (str != null)
                     return str;
             }
-            catch (MissingManifestResourceException e)
+            catch (MissingManifestResourceException)
             {
-                string s = e.Message;
             }
-            catch (MissingSatelliteAssemblyException e1)
+            catch (MissingSatelliteAssemblyException)
             {
-                string s1 = e1.Message;
             }
 
-            // cannot not find localized resource string
+            // cannot find localized resource string
             //
             return name;
         }
