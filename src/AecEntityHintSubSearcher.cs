@@ -20,11 +20,11 @@ namespace AecExtendCommandLine
 
         protected override void GetNameValueCollectionDirect(List<NameValuePair> arrNameValuePair, Database db)
         {
-            Autodesk.Aec.DatabaseServices.Dictionary style = mData.mFuncDictionary(db);
+            Autodesk.Aec.DatabaseServices.Dictionary styles = mData.mFuncDictionary(db);
             // Null means the family's dictionary could not be opened.
-            if (style != null)
+            if (styles != null)
             {
-                fillStyles(arrNameValuePair, style);
+                fillStyles(arrNameValuePair, styles);
             }
         }
 

@@ -363,10 +363,9 @@ namespace AecExtendCommandLine
 
         public AecHintSearcher()
         {
-            foreach (AecHintSubSearcherData
-                searcher in SubSearcherData)
+            foreach (AecHintSubSearcherData data in SubSearcherData)
             {
-                AddAecSubSearcher(new AecEntityHintSubSearcher(searcher));
+                AddAecSubSearcher(new AecEntityHintSubSearcher(data));
             }
         }
 

@@ -73,7 +73,7 @@ namespace AecExtendCommandLine
             return null;
         }
 
-        protected void fillStyles(List<NameValuePair> sc, Dictionary styles)
+        protected void fillStyles(List<NameValuePair> arrNameValuePair, Dictionary styles)
         {
             // The record count is narrowed to int.
             int recordCount = (int)styles.Records.Count;
@@ -117,7 +117,7 @@ namespace AecExtendCommandLine
                             string.Format("{0} : {1}", GetSubSearcherStringType(), strStyleName),
                             tags);
 
-                        sc.Add(item);
+                        arrNameValuePair.Add(item);
                     }
                 }
                 catch (System.Exception)
